@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Nelibur.ObjectMapper;
 using TinyMapperDemo.DtoModels;
 using TinyMapperDemo.Models;
@@ -76,6 +77,9 @@ namespace TinyMapperDemo
                 config.Bind(x => x.Address, y => y.Address);
                 config.Bind(x => x.Emails, y => y.Emails);
             });
+
+            TinyMapper.Bind<List<Person>, List<PersonDto>>();
+            TinyMapper.Bind<List<PersonDto>, List<Person>>();
         }
 
         /// <summary>
